@@ -88,3 +88,11 @@ internal class Module
 	   ScenarioResults * results,
 	   [ MarshalAs(UnmanagedType.LPStr) ]String scenPath);
 } // Module
+
+internal unsafe struct ScenarioResults
+{
+	public sbyte* pName;
+	public sbyte* pType;
+	public int nCount;
+	public sbyte** paTexts;  // Name and text of each result, in pairs
+}
