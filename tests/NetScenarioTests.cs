@@ -6,7 +6,7 @@ namespace ZenviTor
 	public class NetScenarioTests
 	{
 		[Fact]
-		public void ReadsFinishedScenarioAndResults()
+		public void ReadsScenario()
 		{
 			string pScenPath = Path.GetTempFileName();
 			File.WriteAllText(pScenPath, "Invoice form\nnumber=INV-7\ntotal=12.50 EUR\n");
@@ -23,7 +23,7 @@ namespace ZenviTor
 		}
 
 		[Fact]
-		public void MissingFileGivesFileNotFound()
+		public void MissingFile()
 		{
 			NetScenario pScenario = new NetScenario("missing.scen");
 
